@@ -29,9 +29,18 @@ namespace BarcodeLibrary
             // the payload length is 0.
             byte[] interrogateCommand = new byte[] { 1, 2, 0 }; //interrogate command w/length
             toSend = interrogateCommand;
-            symbolBaseComm.Send(new PortData(toSend, toSend.Length));
-            var data = symbolBaseComm.Receive();
-            symbolBaseComm.Close();
+            PortData data;
+            // The port is closed even when the device does not answer and Receive throws, so
+            // the next command can open it again.
+            try
+            {
+                symbolBaseComm.Send(new PortData(toSend, toSend.Length));
+                data = symbolBaseComm.Receive();
+            }
+            finally
+            {
+                symbolBaseComm.Close();
+            }
 
             const int serialNumberStartIndex = 4;
             const int serialNumberLength = 8;
@@ -65,9 +74,15 @@ namespace BarcodeLibrary
             byte[] toSend;
             byte[] powerDown = new byte[] { 5, 2, 0 }; //power down command w/length
             toSend = powerDown;
-            symbolBaseComm.Send(new PortData(toSend, toSend.Length));
-            symbolBaseComm.Receive();
-            symbolBaseComm.Close();
+            try
+            {
+                symbolBaseComm.Send(new PortData(toSend, toSend.Length));
+                symbolBaseComm.Receive();
+            }
+            finally
+            {
+                symbolBaseComm.Close();
+            }
         }
 
         public void ClearBarcodes()
@@ -76,9 +91,15 @@ namespace BarcodeLibrary
             byte[] toSend;
             byte[] clearBarcodes = new byte[] { 2, 2, 0 }; //clearbarcodes command w/length
             toSend = clearBarcodes;
-            symbolBaseComm.Send(new PortData(toSend, toSend.Length));
-            symbolBaseComm.Receive();
-            symbolBaseComm.Close();
+            try
+            {
+                symbolBaseComm.Send(new PortData(toSend, toSend.Length));
+                symbolBaseComm.Receive();
+            }
+            finally
+            {
+                symbolBaseComm.Close();
+            }
         }
 
         public void SyncClock()
@@ -102,9 +123,15 @@ namespace BarcodeLibrary
             // stored.
             baseSetTime[8] = (byte)(timeToSet.Year - 2000);
             toSend = baseSetTime;
-            symbolBaseComm.Send(new PortData(toSend, toSend.Length));
-            symbolBaseComm.Receive();
-            symbolBaseComm.Close();
+            try
+            {
+                symbolBaseComm.Send(new PortData(toSend, toSend.Length));
+                symbolBaseComm.Receive();
+            }
+            finally
+            {
+                symbolBaseComm.Close();
+            }
         }
 
         public DateTime? GetTime()
@@ -113,9 +140,16 @@ namespace BarcodeLibrary
             byte[] toSend;
             byte[] baseGetTime = new byte[] { 10, 2, 0 }; //getTime command w/length
             toSend = baseGetTime;
-            symbolBaseComm.Send(new PortData(toSend, toSend.Length));
-            PortData data = symbolBaseComm.Receive();
-            symbolBaseComm.Close();
+            PortData data;
+            try
+            {
+                symbolBaseComm.Send(new PortData(toSend, toSend.Length));
+                data = symbolBaseComm.Receive();
+            }
+            finally
+            {
+                symbolBaseComm.Close();
+            }
 
             if (data.NumBytes > 9 && data.Bytes[0] == 6)
             {
@@ -141,20 +175,26 @@ namespace BarcodeLibrary
 
             // Up to 5 attempts are made, with a 200 ms pause after each reply that is short or
             // does not start with 6, for at most about one second of waiting.
-            for (int tryCnt = 0; tryCnt < 5 && !responded; tryCnt++)
+            try
             {
-                symbolBaseComm.Send(new PortData(toSend, toSend.Length));
-                data = symbolBaseComm.Receive();
-                if (data.NumBytes >= 10 && data.Bytes[0] == 6)
+                for (int tryCnt = 0; tryCnt < 5 && !responded; tryCnt++)
                 {
-                    responded = true;
-                }
-                else
-                {
-                    Thread.Sleep(200);
+                    symbolBaseComm.Send(new PortData(toSend, toSend.Length));
+                    data = symbolBaseComm.Receive();
+                    if (data.NumBytes >= 10 && data.Bytes[0] == 6)
+                    {
+                        responded = true;
+                    }
+                    else
+                    {
+                        Thread.Sleep(200);
+                    }
                 }
             }
-            symbolBaseComm.Close();
+            finally
+            {
+                symbolBaseComm.Close();
+            }
 
             // Header bytes 0 to 9 are skipped. Returns null when no valid reply arrived after
             // every attempt.
@@ -172,9 +212,10 @@ namespace BarcodeLibrary
                     int recordLength = data.Bytes[pos];
                     if (recordLength > 0)
                     {
-                        // Records reaching past byte 7000 are dropped with a warning, while the
-                        // records already parsed are still returned.
-                        if (recordLength + pos > 7000)
+                        // Records whose last byte would lie past the 7000-byte buffer (index 6999)
+                        // are dropped with a warning, while the records already parsed are still
+                        // returned.
+                        if (recordLength + pos >= 7000)
                         {
                             MessageBox.Show("The device has recorded more items than are available for storage. All items available have been uploaded. Additional items may need to be re-uploaded.", "Maximum Items Reached",
                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -238,9 +279,15 @@ namespace BarcodeLibrary
             baseSetParam[3] = (byte)parameterNumber;
             baseSetParam[4] = (byte)value;
             toSend = baseSetParam;
-            symbolBaseComm.Send(new PortData(toSend, toSend.Length));
-            symbolBaseComm.Receive();
-            symbolBaseComm.Close();
+            try
+            {
+                symbolBaseComm.Send(new PortData(toSend, toSend.Length));
+                symbolBaseComm.Receive();
+            }
+            finally
+            {
+                symbolBaseComm.Close();
+            }
         }
 
         public void SetDefaults()
@@ -249,9 +296,15 @@ namespace BarcodeLibrary
             byte[] toSend;
             byte[] restoreFactoryDefaults = new byte[] { 4, 2, 1, 1, 0, 215, 123 }; //factory defaults and hardware reset command w/length
             toSend = restoreFactoryDefaults;
-            symbolBaseComm.Send(new PortData(toSend, toSend.Length));
-            symbolBaseComm.Receive();
-            symbolBaseComm.Close();
+            try
+            {
+                symbolBaseComm.Send(new PortData(toSend, toSend.Length));
+                symbolBaseComm.Receive();
+            }
+            finally
+            {
+                symbolBaseComm.Close();
+            }
         }
     }
 }

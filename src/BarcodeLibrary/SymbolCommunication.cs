@@ -102,9 +102,16 @@ namespace BarcodeLibrary
         public PortData Receive()
         {
             PortData retData = new PortData(new byte[7000], 7000);
-            // Read returns once any bytes arrive, so one reply can span several calls; no data
+            // Read returns once any bytes arrive, so a long reply comes in several pieces: reading
+            // goes on while more bytes follow within 100 ms, up to the 7000-byte buffer. No data
             // within 2000 ms throws TimeoutException.
             retData.NumBytes = port.Read(retData.Bytes, 0, retData.Bytes.Length);
+            System.Threading.Thread.Sleep(100);
+            while (port.BytesToRead > 0 && retData.NumBytes < retData.Bytes.Length)
+            {
+                retData.NumBytes += port.Read(retData.Bytes, retData.NumBytes, retData.Bytes.Length - retData.NumBytes);
+                System.Threading.Thread.Sleep(100);
+            }
             return retData;
         }
     }

@@ -30,6 +30,31 @@ namespace OrderUpload.Tests
         }
 
         [Fact]
+        public void GetBarcodesReadsAReplyThatArrivesInSeveralPieces()
+        {
+            // 300 scans make a reply longer than one read of the line returns.
+            var scans = Enumerable.Range(0, 300).Select(i => "8 " + (360002910000 + i)).ToArray();
+            using (var full = StandIn.Scanner(scans))
+            {
+                var barcodes = new BarcodeFunctions(full.Address).GetBarcodes();
+
+                Assert.Equal(300, barcodes.Count);
+                Assert.Equal("360002910299", barcodes.Last().Code);
+            }
+        }
+
+        [Fact]
+        public void CommandsWorkAgainAfterTheDeviceDidNotAnswer()
+        {
+            var barcodeFunctions = new BarcodeFunctions(scanner.Address);
+            scanner.Signal("STOP");
+            Assert.Throws<TimeoutException>(() => barcodeFunctions.Interrogate());
+            scanner.Signal("CONT");
+
+            Assert.NotNull(barcodeFunctions.Interrogate());
+        }
+
+        [Fact]
         public void ClearBarcodesLeavesNothingToRead()
         {
             var barcodeFunctions = new BarcodeFunctions(scanner.Address);

@@ -54,6 +54,12 @@ namespace OrderUpload.Tests
                                "http://127.0.0.1:" + port + "/ProcessLoginOrder.asmx");
         }
 
+        /// <summary>Sends the stand-in a signal, such as STOP to keep it silent and CONT.</summary>
+        public void Signal(string name)
+        {
+            Process.Start("kill", "-" + name + " " + process.Id).WaitForExit();
+        }
+
         public void Dispose()
         {
             process.Kill();

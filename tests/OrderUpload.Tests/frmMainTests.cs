@@ -62,6 +62,19 @@ namespace OrderUpload.Tests
         }
 
         [Fact]
+        public void UploadOrderTellsOfAWrongSavedPort()
+        {
+            Settings.Default.DevicePort = scanner.Address + "-missing";
+            using (var form = new frmMain())
+            {
+                form.Show();
+                var boxes = MessageBoxes.CloseEach(((Button)Find(form, "btnReadBarcodes")).PerformClick);
+
+                Assert.Equal(new[] { "Error: Could not find device, check your saved COM Port!" }, boxes);
+            }
+        }
+
+        [Fact]
         public void SaveSettingsKeepsWhatWasTypedForTheNextStart()
         {
             var user = "user-" + Guid.NewGuid().ToString("N");

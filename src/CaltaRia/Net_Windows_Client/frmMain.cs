@@ -89,6 +89,12 @@ namespace CaltaRia.Net_Windows_Client
                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Could not find device, check your saved COM Port!",
+                        "Error",
+                        MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
             finally
             {
                 // The button is re-enabled even when a device or service call throws, so the user
