@@ -24,17 +24,15 @@ namespace BarcodeLibrary
         public InterrogateResponse Interrogate()
         {
             symbolBaseComm.Open();
-            byte[] toSend;
             // Each request starts with the command code followed by 2 and a payload length; here
             // the payload length is 0.
             byte[] interrogateCommand = new byte[] { 1, 2, 0 }; //interrogate command w/length
-            toSend = interrogateCommand;
             PortData data;
             // The port is closed even when the device does not answer and Receive throws, so
             // the next command can open it again.
             try
             {
-                symbolBaseComm.Send(new PortData(toSend, toSend.Length));
+                symbolBaseComm.Send(new PortData(interrogateCommand, interrogateCommand.Length));
                 data = symbolBaseComm.Receive();
             }
             finally
@@ -58,10 +56,10 @@ namespace BarcodeLibrary
                 {
                     // Each of the 8 serial bytes becomes two lowercase hex digits, giving a
                     // 16-character serial number.
-                    retVal.SerialNumber += String.Format("{0:x2}", (data.Bytes[index]));
+                    retVal.SerialNumber += String.Format("{0:x2}", data.Bytes[index]);
                 }
 
-                retVal.SoftwareVersion += Encoding.ASCII.GetString(data.Bytes, softwareVersionStartIndex, softwareVersionLength);
+                retVal.SoftwareVersion = Encoding.ASCII.GetString(data.Bytes, softwareVersionStartIndex, softwareVersionLength);
                 return retVal;
             }
             else
@@ -71,12 +69,10 @@ namespace BarcodeLibrary
         public void PowerDown()
         {
             symbolBaseComm.Open();
-            byte[] toSend;
             byte[] powerDown = new byte[] { 5, 2, 0 }; //power down command w/length
-            toSend = powerDown;
             try
             {
-                symbolBaseComm.Send(new PortData(toSend, toSend.Length));
+                symbolBaseComm.Send(new PortData(powerDown, powerDown.Length));
                 symbolBaseComm.Receive();
             }
             finally
@@ -88,12 +84,10 @@ namespace BarcodeLibrary
         public void ClearBarcodes()
         {
             symbolBaseComm.Open();
-            byte[] toSend;
             byte[] clearBarcodes = new byte[] { 2, 2, 0 }; //clearbarcodes command w/length
-            toSend = clearBarcodes;
             try
             {
-                symbolBaseComm.Send(new PortData(toSend, toSend.Length));
+                symbolBaseComm.Send(new PortData(clearBarcodes, clearBarcodes.Length));
                 symbolBaseComm.Receive();
             }
             finally
@@ -110,7 +104,6 @@ namespace BarcodeLibrary
         public void SetTime(DateTime timeToSet)
         {
             symbolBaseComm.Open();
-            byte[] toSend;
             // The third byte, 6, is the payload length and matches the six date and time fields
             // filled in below.
             byte[] baseSetTime = new byte[] { 9, 2, 6, 0, 0, 0, 0, 0, 0, 0 }; //setTime command w/length
@@ -122,10 +115,9 @@ namespace BarcodeLibrary
             // Only the offset from 2000 is sent in one byte, so only years 2000 to 2255 can be
             // stored.
             baseSetTime[8] = (byte)(timeToSet.Year - 2000);
-            toSend = baseSetTime;
             try
             {
-                symbolBaseComm.Send(new PortData(toSend, toSend.Length));
+                symbolBaseComm.Send(new PortData(baseSetTime, baseSetTime.Length));
                 symbolBaseComm.Receive();
             }
             finally
@@ -137,13 +129,11 @@ namespace BarcodeLibrary
         public DateTime? GetTime()
         {
             symbolBaseComm.Open();
-            byte[] toSend;
             byte[] baseGetTime = new byte[] { 10, 2, 0 }; //getTime command w/length
-            toSend = baseGetTime;
             PortData data;
             try
             {
-                symbolBaseComm.Send(new PortData(toSend, toSend.Length));
+                symbolBaseComm.Send(new PortData(baseGetTime, baseGetTime.Length));
                 data = symbolBaseComm.Receive();
             }
             finally
@@ -167,9 +157,7 @@ namespace BarcodeLibrary
         {
             symbolBaseComm.Open();
             List<BarcodeDataResponse> retVal = new List<BarcodeDataResponse>();
-            byte[] toSend;
             byte[] getBarcodes = new byte[] { 7, 2, 0 }; //getSpecificData command w/length
-            toSend = getBarcodes;
             bool responded = false;
             PortData data = null;
 
@@ -179,7 +167,7 @@ namespace BarcodeLibrary
             {
                 for (int tryCnt = 0; tryCnt < 5 && !responded; tryCnt++)
                 {
-                    symbolBaseComm.Send(new PortData(toSend, toSend.Length));
+                    symbolBaseComm.Send(new PortData(getBarcodes, getBarcodes.Length));
                     data = symbolBaseComm.Receive();
                     if (data.NumBytes >= 10 && data.Bytes[0] == 6)
                     {
@@ -265,23 +253,21 @@ namespace BarcodeLibrary
             // The next 5 bits (15-19) are the hour
             // The next 6 bits (20-25) are the minute
             // The remaining 6 bits (26-31) are the second
-            long packed = ((long)b1 << 24) | ((long)b2  << 16) |((long)b3 << 8) | (long)b4;
+            long packed = ((long)b1 << 24) | ((long)b2 << 16) | ((long)b3 << 8) | b4;
             return new DateTime((int)((packed & 0x3f) + 2000), (int)((packed >>6) & 0xf), (int)((packed >> 10) & 0x1f), (int)((packed >> 15) & 0x1f), (int)((packed >> 20) & 0x3f), (int)((packed >> 26) & 0x3f));
         }
 
         public void SetParameter(int parameterNumber, int value)
         {
             symbolBaseComm.Open();
-            byte[] toSend;
             byte[] baseSetParam = new byte[] { 3, 2, 3, 0, 0, 0, 0 }; //setParam command w/length
             // The parameter number and value are each cut to one byte, so only 0 to 255 reach the
             // device.
             baseSetParam[3] = (byte)parameterNumber;
             baseSetParam[4] = (byte)value;
-            toSend = baseSetParam;
             try
             {
-                symbolBaseComm.Send(new PortData(toSend, toSend.Length));
+                symbolBaseComm.Send(new PortData(baseSetParam, baseSetParam.Length));
                 symbolBaseComm.Receive();
             }
             finally
@@ -293,12 +279,10 @@ namespace BarcodeLibrary
         public void SetDefaults()
         {
             symbolBaseComm.Open();
-            byte[] toSend;
             byte[] restoreFactoryDefaults = new byte[] { 4, 2, 1, 1, 0, 215, 123 }; //factory defaults and hardware reset command w/length
-            toSend = restoreFactoryDefaults;
             try
             {
-                symbolBaseComm.Send(new PortData(toSend, toSend.Length));
+                symbolBaseComm.Send(new PortData(restoreFactoryDefaults, restoreFactoryDefaults.Length));
                 symbolBaseComm.Receive();
             }
             finally
