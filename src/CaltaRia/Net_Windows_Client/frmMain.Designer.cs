@@ -33,7 +33,7 @@ namespace CaltaRia.Net_Windows_Client
             this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
             this.lnkCaltaRiaBottom = new System.Windows.Forms.LinkLabel();
             this.tabMain = new System.Windows.Forms.TabPage();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnClearScanner = new System.Windows.Forms.Button();
             this.btnReadBarcodes = new System.Windows.Forms.Button();
             this.label3 = new System.Windows.Forms.Label();
             this.chkDeleteAfterRead = new System.Windows.Forms.CheckBox();
@@ -80,7 +80,7 @@ namespace CaltaRia.Net_Windows_Client
             // 
             this.tabMain.BackColor = System.Drawing.Color.Transparent;
             this.tabMain.Controls.Add(this.btnSyncDeviceClock);
-            this.tabMain.Controls.Add(this.button1);
+            this.tabMain.Controls.Add(this.btnClearScanner);
             this.tabMain.Controls.Add(this.btnReadBarcodes);
             this.tabMain.Controls.Add(this.label3);
             this.tabMain.Controls.Add(this.chkDeleteAfterRead);
@@ -99,16 +99,16 @@ namespace CaltaRia.Net_Windows_Client
             this.tabMain.Text = "Main";
             this.tabMain.UseVisualStyleBackColor = true;
             // 
-            // button1
+            // btnClearScanner
             // 
-            this.button1.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button1.Location = new System.Drawing.Point(323, 6);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(122, 55);
-            this.button1.TabIndex = 19;
-            this.button1.Text = "Clear Scanner Now";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnClearScanner.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnClearScanner.Location = new System.Drawing.Point(323, 6);
+            this.btnClearScanner.Name = "btnClearScanner";
+            this.btnClearScanner.Size = new System.Drawing.Size(122, 55);
+            this.btnClearScanner.TabIndex = 19;
+            this.btnClearScanner.Text = "Clear Scanner Now";
+            this.btnClearScanner.UseVisualStyleBackColor = true;
+            this.btnClearScanner.Click += new System.EventHandler(this.btnClearScanner_Click);
             // 
             // btnReadBarcodes
             // 
@@ -277,7 +277,7 @@ namespace CaltaRia.Net_Windows_Client
         private System.Windows.Forms.TextBox txtDBUser;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.TextBox txtWebServiceUrl;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnClearScanner;
         private System.Windows.Forms.Button btnSyncDeviceClock;
     }
 }

@@ -319,7 +319,7 @@ namespace CaltaRia.Net_Windows_Client
             DirtySettings();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnClearScanner_Click(object sender, EventArgs e)
         {
             // The visible Clear Scanner Now button reuses this handler; sender and event args are
             // not used.
