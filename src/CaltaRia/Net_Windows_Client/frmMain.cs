@@ -75,7 +75,7 @@ namespace CaltaRia.Net_Windows_Client
                                 barcodeFunctions.ClearBarcodes();
                             }
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
                             //failed to delete, doesn't warrant any other action
                             MessageBox.Show("Could not clear barcodes on device", "Error", MessageBoxButtons.OK,
@@ -89,7 +89,7 @@ namespace CaltaRia.Net_Windows_Client
                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 MessageBox.Show("Could not find device, check your saved COM Port!",
                         "Error",
@@ -108,14 +108,14 @@ namespace CaltaRia.Net_Windows_Client
         /// Returns true only when the service returned a usable absolute http or https redirect and
         /// the browser was started. Every failure is reported to the user here rather than thrown.
         /// </summary>
-        public bool HandleBarcodes(List<BarcodeDataResponse> BarcodeList)
+        public bool HandleBarcodes(List<BarcodeDataResponse> barcodeList)
         {
                 // Copies each scan into the web service's own entity type, keeping only the code
                 // and the timestamp. The barcode type is not sent.
-                var BarcodeEntities = new List<BarcodeEntity>(BarcodeList.Count);
-                foreach(var item in BarcodeList)
+                var barcodeEntities = new List<BarcodeEntity>(barcodeList.Count);
+                foreach(var item in barcodeList)
                 {
-                    BarcodeEntities.Add(new BarcodeEntity { Barcode=item.Code, Timestamp=item.Timestamp });
+                    barcodeEntities.Add(new BarcodeEntity { Barcode=item.Code, Timestamp=item.Timestamp });
                 }
 
                 try
@@ -125,7 +125,7 @@ namespace CaltaRia.Net_Windows_Client
                     BeginTransactionStatus status = service.BeginTransaction(
                                             Properties.Settings.Default.DBDatabaseUser,
                                             Properties.Settings.Default.DBDatabasePassword,
-                                            BarcodeEntities.ToArray());
+                                            barcodeEntities.ToArray());
 
                     // A non-empty ErrorMessage means the order was not accepted, so no redirect is
                     // followed and false is returned.
@@ -306,7 +306,7 @@ namespace CaltaRia.Net_Windows_Client
                 barcodeFunctions.ClearBarcodes();
                 MessageBox.Show("Barcodes on device cleared", "Valsadex's Order Upload", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 MessageBox.Show("Could not find device, check your saved COM Port!",
                         "Error",
@@ -337,7 +337,7 @@ namespace CaltaRia.Net_Windows_Client
                 process.StartInfo.FileName = lnkCaltaRiaBottom.Text;
                 process.Start();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 //couldn't do it, who cares
             }
@@ -361,7 +361,7 @@ namespace CaltaRia.Net_Windows_Client
                 MessageBox.Show("Device clock set to " + DateTime.Now.ToString("G"), "Valsadex's Order Upload", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 MessageBox.Show("Could not find device, check your saved COM Port!",
                         "Error",
