@@ -5,8 +5,6 @@ using System.Resources;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
-using NotSupportedException = System.NotSupportedException;
-using CultureInfo = System.Globalization.CultureInfo;
 
 namespace CaltaRia.Net_Windows_Client.Properties
 {
